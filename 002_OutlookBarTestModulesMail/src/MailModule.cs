@@ -1,0 +1,33 @@
+#region Using directives
+
+using System.Linq;
+using Microsoft.Practices.Prism.MefExtensions.Modularity;
+using Microsoft.Practices.Prism.Modularity;
+using Microsoft.Practices.Prism.Regions;
+using Microsoft.Practices.ServiceLocation;
+
+#endregion
+
+namespace OutlookBarTest.Modules.Mail
+{
+  [ModuleExport(typeof (MailModule))]
+  public class MailModule : IModule
+  {
+    #region IModule Members
+
+    public void Initialize()
+    {
+      // The cast yields null if the registered manager is not a RegionManager, and the next call
+      // would then throw.
+      var regionManager = ServiceLocator.Current.GetInstance<IRegionManager>() as RegionManager;
+      regionManager.RegisterViewWithRegion("OutlookBarRegion", typeof (MailBarItemView));
+
+      //Activate the first view
+      var region = regionManager.Regions["OutlookBarRegion"];
+      // If the region has no views yet, null is passed to Activate.
+      region.Activate(region.Views.FirstOrDefault());
+    }
+
+    #endregion
+  }
+}
