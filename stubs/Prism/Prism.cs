@@ -75,11 +75,8 @@ namespace Microsoft.Practices.Prism.Regions
             regions.Add(regionName, region);
             List<Type> viewTypes;
             if (pendingViewTypes.TryGetValue(regionName, out viewTypes))
-            {
-                pendingViewTypes.Remove(regionName);
                 foreach (var viewType in viewTypes)
                     region.Add(CreateView(viewType));
-            }
         }
 
         /// <summary>
