@@ -10,9 +10,7 @@ namespace OutlookBarTest.Modules.Contacts
     {
         public void Initialize()
         {
-            // The cast yields null if the registered IRegionManager isn't a RegionManager, and the
-            // next line would then throw.
-            var regionManager = ServiceLocator.Current.GetInstance<IRegionManager>() as RegionManager;
+            var regionManager = ServiceLocator.Current.GetInstance<IRegionManager>();
             // Registration is by type, so the view is created when the region is built. This also
             // covers a region that doesn't exist yet.
             regionManager.RegisterViewWithRegion("OutlookBarRegion", typeof(ContactsBarItemView));

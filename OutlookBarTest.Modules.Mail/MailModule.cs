@@ -17,9 +17,7 @@ namespace OutlookBarTest.Modules.Mail
 
     public void Initialize()
     {
-      // The cast yields null if the registered manager is not a RegionManager, and the next call
-      // would then throw.
-      var regionManager = ServiceLocator.Current.GetInstance<IRegionManager>() as RegionManager;
+      var regionManager = ServiceLocator.Current.GetInstance<IRegionManager>();
       regionManager.RegisterViewWithRegion("OutlookBarRegion", typeof (MailBarItemView));
 
       //Activate the first view

@@ -48,6 +48,9 @@ namespace Microsoft.Practices.Prism.Regions
     /// </summary>
     public interface IRegionManager
     {
+        IReadOnlyDictionary<string, Region> Regions { get; }
+
+        void RegisterViewWithRegion(string regionName, Type viewType);
     }
 
     public class RegionManager : IRegionManager
